@@ -30,8 +30,7 @@ public class Ball_Tele : MonoBehaviour
             NavMeshHit hit;
             if (NavMesh.SamplePosition(randomMove, out hit, distance, layermask))
             {
-                randomMove = new Vector3(hit.position.x, 5, hit.position.z);
-                ball.transform.position = randomMove;
+                ball.transform.position = new Vector3(hit.position.x, 5, hit.position.z);
             }
         }
         
